@@ -92,7 +92,7 @@ public class HelpController : MonoBehaviour {
 				firstPressPos = new Vector2(Input.mousePosition.x, Input.mousePosition.y);
 			}	
 			
-			if(Input.GetMouseButtonUp(0))
+			if(Input.GetMouseButtonUp(0) && !move)
 			{
 				secondPressPos = new Vector2(Input.mousePosition.x, Input.mousePosition.y);
 				currentSwipe = new Vector2(secondPressPos.x - firstPressPos.x, secondPressPos.y - firstPressPos.y);
